@@ -1,0 +1,11 @@
+namespace TELVEVIO.LC.Enums
+{
+    /// <summary>
+    /// The connection plug-in of the receiver (Rx).
+    /// </summary>
+    public enum ConnectionPluginRxType
+    {
+        AaContactor,
+        Standard
+    }
+}
