@@ -6,6 +6,8 @@ using TELVEVIO.LC.ConfigViewFramework;
 using TELVEVIO.LC.ConfigViewFramework.ViewModel;
 using TELVEVIO.LC.ContextHelper;
 using TELVEVIO.LC.Device.Services;
+using TELVEVIO.LC.DeviceConfigPages;
+using TELVEVIO.LC.DeviceConfigPages.ViewModel;
 using TELVEVIO.LC.DeviceConfigPages.ViewModel.StartUp;
 using TELVEVIO.LC.Enums;
 using Xunit;
@@ -169,6 +171,21 @@ namespace TELVEVIO.LC.ConfigViewFramework.Tests
             this.onlineSession_.IsOnline = true;
 
             Assert.True(this.viewModel_.IsConfigPageEnabled);
+        }
+
+        [Fact]
+        public void FactoryMakesTheViewModelOfEveryEntry()
+        {
+            foreach (var data in Descendants(this.viewModel_.ConfigTree).Select(entry => entry.Data).Where(data => data != null))
+            {
+                var hwSetupVm = data.VMClassType == typeof(HwSetupVM).FullName ? null : this.hwSetupVm_;
+                var viewModel = DeviceConfigPageFactory.CreateConfigPageVM(data.VMClassType, this.windowId_, hwSetupVm);
+
+                Assert.Equal(data.VMClassType, viewModel.GetType().FullName);
+                Assert.Equal(this.windowId_, viewModel.WindowId);
+                Assert.Same(hwSetupVm, (viewModel as ConfigPageVM)?.HwSetupVm);
+            }
+            Assert.Null(DeviceConfigPageFactory.CreateConfigPageVM("TELVEVIO.LC.DeviceConfigPages.ViewModel.NoSuchVM", this.windowId_, null));
         }
 
         [Fact]
