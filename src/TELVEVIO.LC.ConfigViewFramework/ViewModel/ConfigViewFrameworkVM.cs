@@ -25,7 +25,7 @@ namespace TELVEVIO.LC.ConfigViewFramework.ViewModel
         #region Protected var/fields
 
         private readonly ConfigEntry configTree_;
-        private int PageId;
+        private int nextPageId_;
         private bool isConfigPageEnabled_;
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace TELVEVIO.LC.ConfigViewFramework.ViewModel
         private readonly Dictionary<int, ConfigViewModelBase> configPageVmDictionary_ = new Dictionary<int, ConfigViewModelBase>();
         private int currentConfigPageId_ = int.MaxValue;
 
-        private readonly string isMuting = "Muting";
+        private readonly string mutingEntryName_ = "Muting";
 
         #endregion private var/fields
 
@@ -282,7 +282,7 @@ namespace TELVEVIO.LC.ConfigViewFramework.ViewModel
                 {
                     if (item.Data != null)
                     {
-                        item.Data.PageId = PageId++;
+                        item.Data.PageId = nextPageId_++;
                     }
                     item.IsExpanded = true;
                     item.Visibility = true;
@@ -420,7 +420,7 @@ namespace TELVEVIO.LC.ConfigViewFramework.ViewModel
             {
                 if (item != null)
                 {
-                    if (!string.IsNullOrWhiteSpace(item.Name) && item.Name.Equals(isMuting))
+                    if (!string.IsNullOrWhiteSpace(item.Name) && item.Name.Equals(mutingEntryName_))
                     {
                         item.Visibility = !hideMutingEntry;
                         break;
