@@ -485,11 +485,10 @@ namespace TELVEVIO.LC.ConfigViewFramework.ViewModel
             }
             foreach (var item in treeItem.ConfigEntries)
             {
-                var entry = item;
-                if (entry != null)
+                if (item != null)
                 {
-                    entry.Selected -= ConfigEntrySelected;
-                    UnsubscribeEventsForConfigTree(entry);
+                    item.Selected -= ConfigEntrySelected;
+                    UnsubscribeEventsForConfigTree(item);
                 }
             }
         }
