@@ -108,15 +108,15 @@ namespace TELVEVIO.LC.ConfigViewFramework.Tests
             var modeOne = this.Entry("Operating Mode");
             this.hwSetupVm_.LightCurtainHwType = HwType.Safing;
 
-            this.hwSetupVm_.ChangedOperationModersNumber = OperationModesNumber.TwoMode;
+            this.hwSetupVm_.ChangedOperationModesNumber = OperationModesNumber.TwoMode;
             Assert.Equal("Mode 1 Settings", modeOne.DisplayedName);
             Assert.Equal(new[] { "Mode1SettingsCommon Settings", "Mode1SettingsMuting" }, modeOne.ConfigEntries.Select(entry => entry.Name));
             Assert.Equal(new[] { true, false, false }, this.Visibilities("Mode 2 Settings", "Mode 3 Settings", "Mode 4 Settings"));
 
-            this.hwSetupVm_.ChangedOperationModersNumber = OperationModesNumber.FourMode;
+            this.hwSetupVm_.ChangedOperationModesNumber = OperationModesNumber.FourMode;
             Assert.All(this.Visibilities("Mode 1 Settings", "Mode 2 Settings", "Mode 3 Settings", "Mode 4 Settings"), Assert.True);
 
-            this.hwSetupVm_.ChangedOperationModersNumber = OperationModesNumber.OneMode;
+            this.hwSetupVm_.ChangedOperationModesNumber = OperationModesNumber.OneMode;
             Assert.Equal("Operating Mode", modeOne.Name);
             Assert.Equal(new[] { "Common Settings", "Muting" }, modeOne.ConfigEntries.Select(entry => entry.Name));
             Assert.All(this.Visibilities("Mode 2 Settings", "Mode 3 Settings", "Mode 4 Settings"), Assert.False);

@@ -388,7 +388,7 @@ namespace TELVEVIO.LC.ConfigViewFramework.ViewModel
                 var hwSetupVM = sender as HwSetupVM;
                 if ((hwSetupVM != null) && (newType == HwType.Safing))
                 {
-                    this.OperationModesChanged(ConfigTree, hwSetupVM.ChangedOperationModersNumber);
+                    this.OperationModesChanged(ConfigTree, hwSetupVM.ChangedOperationModesNumber);
                 }
             }
         }
@@ -564,7 +564,7 @@ namespace TELVEVIO.LC.ConfigViewFramework.ViewModel
             {
                 return;
             }
-            OperationModesChanged(ConfigTree, hwSetupVm.ChangedOperationModersNumber);
+            OperationModesChanged(ConfigTree, hwSetupVm.ChangedOperationModesNumber);
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace TELVEVIO.LC.DeviceConfigPages.ViewModel.StartUp
         private readonly ObservableCollection<HwSetupVM> cascadingList_ = new ObservableCollection<HwSetupVM>();
         private HwType? lightCurtainHwType_;
         private ConnectionPluginRxType connectionPluginRx_;
-        private OperationModesNumber changedOperationModersNumber_;
+        private OperationModesNumber changedOperationModesNumber_;
         private bool isInterrupting_;
         private bool enableInterruptedLabel_;
 
@@ -49,7 +49,7 @@ namespace TELVEVIO.LC.DeviceConfigPages.ViewModel.StartUp
         public event EventHandler PluginTypeChanged;
 
         /// <summary>
-        /// Raised when ChangedOperationModersNumber changes.
+        /// Raised when ChangedOperationModesNumber changes.
         /// </summary>
         public event EventHandler OperationModesNumberChanged;
 
@@ -104,18 +104,18 @@ namespace TELVEVIO.LC.DeviceConfigPages.ViewModel.StartUp
         /// <summary>
         /// The number of operating modes.
         /// </summary>
-        public OperationModesNumber ChangedOperationModersNumber
+        public OperationModesNumber ChangedOperationModesNumber
         {
             get
             {
-                return this.changedOperationModersNumber_;
+                return this.changedOperationModesNumber_;
             }
             set
             {
-                if (this.changedOperationModersNumber_ != value)
+                if (this.changedOperationModesNumber_ != value)
                 {
-                    this.changedOperationModersNumber_ = value;
-                    OnPropertyChanged("ChangedOperationModersNumber");
+                    this.changedOperationModesNumber_ = value;
+                    OnPropertyChanged("ChangedOperationModesNumber");
                     RaiseEvent(this.OperationModesNumberChanged);
                 }
             }
